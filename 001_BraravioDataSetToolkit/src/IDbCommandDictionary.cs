@@ -41,7 +41,7 @@ namespace Braravio.DataSetToolkit {
                                 // The setter adds the key if absent and replaces it if present;
                                 // DictionaryBase runs OnValidate first, so non-command values are
                                 // rejected.
-                                this.InnerHashtable[cacheKey] = value;
+                                this.Dictionary[cacheKey] = value;
                         }
                 }
 
