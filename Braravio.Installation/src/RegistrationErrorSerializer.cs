@@ -9,8 +9,7 @@ namespace Braravio.Installation
 			try
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(RegistrationErrorDetail));
-				RegistrationErrorDetail rData = (RegistrationErrorDetail)serializer.Deserialize(new System.Xml.XmlNodeReader(detailNode));
-				return rData;
+				return (RegistrationErrorDetail)serializer.Deserialize(new System.Xml.XmlNodeReader(detailNode));
 			}
 			catch
 			{
